@@ -1,6 +1,5 @@
 using System.Windows;
 using System.IO;
-using System.Windows.Serialization;
 
 namespace System.Windows.Controls
 {
