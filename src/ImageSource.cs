@@ -21,8 +21,6 @@ namespace System.Windows.Controls
 
             this.Width = InWidth;
             this.Height = InHeight;
-            // Rewinds so the first SetSource decodes the bitmap from the start.
-            this.Source.Position = 0L;
         }
 
         /// <summary>
@@ -41,6 +39,8 @@ namespace System.Windows.Controls
 
             BitmapImage hInnerImage = new BitmapImage();
 
+            // Rewinds so every SetSource decodes the bitmap from the start.
+            this.Source.Position = 0L;
             hInnerImage.SetSource(this.Source);
             hRes.Source = hInnerImage;
             return (hRes);

@@ -32,6 +32,7 @@ public class RichTextEditTests
         Assert.Equal(VerticalAlignment.Top, hImage.VerticalAlignment);
         Assert.Equal(Stretch.Fill, hImage.Stretch);
         Assert.Equal(m_Blank, ((BitmapImage)hImage.Source).Data);
+        Assert.Equal(m_Blank, ((BitmapImage)hSource.CreateImage().Source).Data);
     }
 
     [Fact]
