@@ -22,6 +22,7 @@ namespace System.Windows.Controls
 			byte[]			arrBuffers = new byte[hStreamRes.Length];
 
 			hStreamRes.Read(arrBuffers, 0, arrBuffers.Length);
+			hStreamRes.Close();
 			// The whole resource is decoded as UTF-8.
 			strRet = UTF8Encoding.UTF8.GetString(arrBuffers, 0, arrBuffers.Length);
 
@@ -32,7 +33,10 @@ namespace System.Windows.Controls
 		{
 			// Icons are looked up under the RichTextEdit.Icons prefix, so InResPath is only the
 			// file part.
-			return new ImageSource(typeof(ResourceManager).Assembly.GetManifestResourceStream("RichTextEdit.Icons." + InResPath), InWidth, InHeight);
+			using (Stream hStreamRes = typeof(ResourceManager).Assembly.GetManifestResourceStream("RichTextEdit.Icons." + InResPath))
+			{
+				return new ImageSource(hStreamRes, InWidth, InHeight);
+			}
 		}
 	}
 }
